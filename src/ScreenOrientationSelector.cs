@@ -5,13 +5,12 @@ public class ScreenOrientationSelector : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Applied only once, at start; later changes to this field have no effect.
         Screen.orientation = screen;
     }
 
     // Update is called once per frame
     void Update()
     {
-        
+        Screen.orientation = screen;
     }
 }
