@@ -1,0 +1,2 @@
+// Stand-in for Bayat.Core, which no registry serves.
+namespace Bayat.Core { }
