@@ -6,6 +6,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
+using static UnityEngine.NetworkReachability;
 
 // One class: the tests share the engine's static state.
 public class ScriptsTests
@@ -45,12 +46,12 @@ public class ScriptsTests
     public void WithoutTheXml()
     {
         var ads = Ads();
-        RunReader(NetworkReachability.NotReachable);
+        RunReader(NotReachable);
         ads.ShowBannerAds(0);
         Assert.True(ads.NoInternet && ads.AdIds == null && Advertisement.Banner.shownAt == null);
 
         HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:1");
-        RunReader(NetworkReachability.ReachableViaCarrierDataNetwork);
+        RunReader(ReachableViaCarrierDataNetwork);
         Assert.All(ads.places, networks => Assert.Same(ads.defaultNetworks, networks));
         Assert.Equal("default-id", Advertisement.gameId);
     }
@@ -80,11 +81,11 @@ public class ScriptsTests
         HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + server.StandardOutput.ReadLine());
         var ads = Ads();
         new Promo_Image().SendMessage("Awake");
-        try { RunReader(NetworkReachability.ReachableViaLocalAreaNetwork); }
+        try { RunReader(ReachableViaLocalAreaNetwork); }
         finally { server.Kill(); }
         Assert.Equal("Admob,Unity Unity Facebook Chartboost Applovin,Startapp", string.Join(" ", Array.ConvertAll(ads.places, networks => string.Join(",", networks))));
         Assert.Equal("id0 id1 id2 id3 id4 id5 id6 id7 id8 id9 id10 id11 id12  ", string.Join(" ", ads.AdIds));
-        Assert.Equal(("id5", "app2", "app2.png"), (Advertisement.gameId, Promo_Image.ins.storeLinks[1], Promo_Image.ins.imgLinks[1]));
+        Assert.Equal((false, "id5", "app2", "app2.png"), (ads.NoInternet, Advertisement.gameId, Promo_Image.ins.storeLinks[1], Promo_Image.ins.imgLinks[1]));
     }
 
     [Fact]
