@@ -17,11 +17,9 @@ do
 while (MonoBehaviour.RunFrame());
 
 Console.WriteLine($"orientation {Screen.orientation}\nplaces {string.Join(" ", Array.ConvertAll(ads.places, networks => string.Join(",", networks)))}"
-    + $"\nad IDs {string.Join(" ", ads.AdIds)}\nUnity Ads game id {Advertisement.gameId}");
+    + $"\nad IDs {string.Join(" ", ads.AdIds)}");
 var banner = new ShowNativeBanner();
 banner.OnEnable();
-Console.Write($"panel on: banner {Advertisement.Banner.shownAt}, pop-up {promo.popUp.activeSelf} {promo.storeLink}; ");
-banner.OnDisable();
-Console.WriteLine($"off: banner {Advertisement.Banner.shownAt}, pop-up {promo.popUp.activeSelf}");
+Console.WriteLine($"panel on: banner {Advertisement.Banner.shownAt}, pop-up {promo.popUp.activeSelf} {promo.storeLink}");
 ads.RewardedVideoCompleted += () => Console.WriteLine("reward: 100 coins");
 unityInit.ShowRewardedAd();

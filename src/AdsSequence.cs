@@ -8,7 +8,7 @@ public class AdsSequence : MonoBehaviour
     public static class adAvailable { public static string UnityRewardLoaded; }
     public bool NoInternet;
     public UnityInit unityInit;
-    // Each place's ad networks in order: 0 MainMenu, 1 OnSuccess, 2 OnFailure, 3 onReward, 4 LoadingScene1.
+    // Networks by place: 0 MainMenu, 1 OnSuccess, 2 OnFailure, 3 onReward, 4 LoadingScene1.
     public string[][] places = new string[5][];
     public string[] defaultNetworks, AdIds, defaultAdIds;
     public event Action RewardedVideoCompleted;

@@ -1,4 +1,4 @@
-// Stand-in for Unity Ads (not rebuilt): ready once given a game id; a video plays to its end.
+// Stand-in for Unity Ads (not rebuilt): ready once given a game id.
 using System;
 
 namespace UnityEngine.Advertisements;

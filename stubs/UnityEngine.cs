@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not rebuilt), with SendMessage and RunFrame for the engine's part.
+// Stand-in for the Unity engine (not rebuilt).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ public class MonoBehaviour : Object
     {
         if (routine.MoveNext()) coroutines.Add(routine);
     }
-    // One frame: true while coroutines still run.
     public static bool RunFrame()
     {
         foreach (var routine in coroutines.ToArray())
@@ -42,7 +41,7 @@ public static class Debug { public static void Log(object message) => Console.Wr
 public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 public static class Application { public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork; }
 
-public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+public enum ScreenOrientation { Portrait, LandscapeLeft }
 public static class Screen { public static ScreenOrientation orientation; }
 
 public class WWW
