@@ -50,19 +50,24 @@ public class Reader : MonoBehaviour
     {
         
         yield return www;
+        string error = www.error;
 
-        if (www.error == null)
+        if (error == null)
         {
             print(www.text);
 
-            TextReader textReader = new StringReader(www.text);
-            string result_xml = textReader.ReadToEnd();
-            XmlReader _reader = XmlReader.Create(new StringReader(result_xml));
-            xmlObj = XElement.Load(_reader);
-            
-            getIDs();
+            try
+            {
+                TextReader textReader = new StringReader(www.text);
+                string result_xml = textReader.ReadToEnd();
+                XmlReader _reader = XmlReader.Create(new StringReader(result_xml));
+                xmlObj = XElement.Load(_reader);
+
+                getIDs();
+            }
+            catch (Exception e) { error = e.Message; }
         }
-        else
+        if (error != null)
         {
             print("Error");
             AdsSequence.instance.InspectorInterstitialAdsInit_Withoutnet();

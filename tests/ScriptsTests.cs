@@ -53,6 +53,14 @@ public class ScriptsTests
         RunReader(ReachableViaCarrierDataNetwork);
         Assert.All(ads.places, networks => Assert.Same(ads.defaultNetworks, networks));
         Assert.Equal("default-id", Advertisement.gameId);
+
+        foreach (var text in new[] { "<Ads><IDs /></Ads>", "<html>" })
+        {
+            ads = Ads();
+            ads.StartCoroutine((System.Collections.IEnumerator)typeof(Reader).GetMethod("WaitForRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new Reader(), new[] { new WWW("") { error = null, text = text } }));
+            while (MonoBehaviour.RunFrame()) { }
+            Assert.Same(ads.defaultAdIds, ads.AdIds);
+        }
     }
 
     [Fact]
