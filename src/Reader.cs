@@ -74,6 +74,7 @@ public class Reader : MonoBehaviour
             AdsSequence.instance.InspectorRewardAdsInit_Withoutnet();
             AdsSequence.instance.AdsIdsInit_withoutNet();
         }
+        www.Dispose();
     }
 
     void getIDs()

@@ -44,7 +44,7 @@ public static class Application { public static NetworkReachability internetReac
 public enum ScreenOrientation { Portrait, LandscapeLeft }
 public static class Screen { public static ScreenOrientation orientation; }
 
-public class WWW
+public class WWW : IDisposable
 {
     public string text, error;
     public WWW(string url)
@@ -52,4 +52,5 @@ public class WWW
         try { text = new HttpClient().GetStringAsync(url).Result; }
         catch (Exception e) { error = e.Message; }
     }
+    public void Dispose() { }
 }
