@@ -8,7 +8,6 @@ using UnityEngine;
 public class Reader : MonoBehaviour
 {
     string url;
-    string result;
     static XElement xmlObj;
     string[] Adids;
     void Start()
@@ -43,8 +42,7 @@ public class Reader : MonoBehaviour
 
     public void SendRequest()
     {
-        WWW _request = new WWW(url);
-        StartCoroutine(WaitForRequest(_request));
+        StartCoroutine(WaitForRequest(new WWW(url)));
     }
     IEnumerator WaitForRequest(WWW www)
     {
@@ -58,10 +56,7 @@ public class Reader : MonoBehaviour
 
             try
             {
-                TextReader textReader = new StringReader(www.text);
-                string result_xml = textReader.ReadToEnd();
-                XmlReader _reader = XmlReader.Create(new StringReader(result_xml));
-                xmlObj = XElement.Load(_reader);
+                xmlObj = XElement.Load(XmlReader.Create(new StringReader(www.text)));
 
                 getIDs();
             }
