@@ -81,24 +81,24 @@ public class Reader : MonoBehaviour
 
             try
             {
-                string[] linklen = IDS.Attribute("storeLink").Value.Split(',');
-                string[] ImgLink = IDS.Attribute("imgLinks").Value.Split(',');
-                Promo_Image.ins.PromoLinks(linklen, ImgLink);
+                string[] storeLinks = IDS.Attribute("storeLink").Value.Split(',');
+                string[] imgLinks = IDS.Attribute("imgLinks").Value.Split(',');
+                Promo_Image.ins.PromoLinks(storeLinks, imgLinks);
 
             }
             catch { }
 
 
-            var Main_Menu = IDS.Attribute("MainMenu").Value.Split(',');
-            AdsSequence.instance.InspectorInterstitialAdsInit(Main_Menu, 0);//Inter
+            var MainMenu = IDS.Attribute("MainMenu").Value.Split(',');
+            AdsSequence.instance.InspectorInterstitialAdsInit(MainMenu, 0);//Inter
 
 
             var OnSuccess = IDS.Attribute("OnSuccess").Value.Split(',');
             AdsSequence.instance.InspectorInterstitialAdsInit(OnSuccess, 1);//Inter
 
 
-            var OnFaluire = IDS.Attribute("OnFailure").Value.Split(',');
-            AdsSequence.instance.InspectorInterstitialAdsInit(OnFaluire, 2);//Inter
+            var OnFailure = IDS.Attribute("OnFailure").Value.Split(',');
+            AdsSequence.instance.InspectorInterstitialAdsInit(OnFailure, 2);//Inter
             
 
             var LoadingScene = IDS.Attribute("LoadingScene1").Value.Split(',');
