@@ -71,8 +71,9 @@ public class ScriptsTests
         promo.SendMessage("Awake");
         promo.PromoLinks(new[] { "s1", "s2" }, new[] { "i1", "i2" });
         var banner = new ShowNativeBanner();
+        typeof(ShowNativeBanner).GetField("BanerArgue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(banner, 4);
         banner.OnEnable();
-        Assert.Equal((true, "s1", "i1", BannerPosition.TOP_LEFT), (promo.popUp.activeSelf, promo.storeLink, promo.imgLink, Advertisement.Banner.shownAt));
+        Assert.Equal((true, "s1", "i1", BannerPosition.BOTTOM_CENTER), (promo.popUp.activeSelf, promo.storeLink, promo.imgLink, Advertisement.Banner.shownAt));
         banner.OnDisable();
         Assert.Equal((false, null), (promo.popUp.activeSelf, Advertisement.Banner.shownAt));
         banner.OnEnable();
